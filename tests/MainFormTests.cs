@@ -40,7 +40,7 @@ namespace USB_Can.Tests
             return form;
         }
 
-        static T Find<T>(Form form, string name) where T : Control
+        internal static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }

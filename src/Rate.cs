@@ -51,9 +51,10 @@ namespace USB_Can
                 textBox10.ReadOnly = true;
                 checkBox1.Checked = true;
             }
-            // A hidden checkbox forces Full Speed off and saved, so the period box cannot stay
-            // read-only with no way to change it.
-            if (checkBox1.Visible == false)
+            // A checkbox hidden on a shown form forces Full Speed off and saved, so the period box
+            // cannot stay read-only with no way to change it. While Load runs the form may not be
+            // visible yet, and then every control on it reads as hidden.
+            if (Visible && checkBox1.Visible == false)
             {
                 Properties.Settings.Default.FullSpeed = false;
                 Properties.Settings.Default.Save();

@@ -152,10 +152,10 @@ namespace USB_Can
             return Convert.ToString(data, 16).PadLeft(2, '0').ToString();
         }    
         
-        public string SID0{ get{return _sid0; }set {_sid0 = value;_id0= StringToByteValue(_sid0);}}
-        public string SID1{ get {return _sid1;} set {_sid1 = value;_id1 = StringToByteValue(_sid1);} }
-        public string SID2{ get {return _sid2;} set {_sid2 = value;_id2 = StringToByteValue(_sid2);} }
-        public string SID3{ get {return _sid3;} set {_sid3 = value;_id3 = StringToByteValue(_sid3);} }
+        public string SID0{ get{return _sid0; }set {_sid0 = value.Length == 1 ? "0" + value : value;_id0= StringToByteValue(_sid0);}}
+        public string SID1{ get {return _sid1;} set {_sid1 = value.Length == 1 ? "0" + value : value;_id1 = StringToByteValue(_sid1);} }
+        public string SID2{ get {return _sid2;} set {_sid2 = value.Length == 1 ? "0" + value : value;_id2 = StringToByteValue(_sid2);} }
+        public string SID3{ get {return _sid3;} set {_sid3 = value.Length == 1 ? "0" + value : value;_id3 = StringToByteValue(_sid3);} }
         /// <summary>
         /// Parsed as decimal. Text that is not a number throws FormatException.
         /// </summary>

@@ -38,40 +38,40 @@ namespace USB_Can
         void Rate_Load(object sender, EventArgs e)
         {
             // Shows the TransferRate the caller set before showing the dialog.
-            textBox10.Text = transferrate.ToString();
+            textBoxPeriod.Text = transferrate.ToString();
             if (Properties.Settings.Default.FullSpeed == false)
             {
-                textBox10.ReadOnly = false;
+                textBoxPeriod.ReadOnly = false;
                 // Setting Checked raises CheckedChanged only when the value changes, and that
                 // handler saves the settings again.
-                checkBox1.Checked = false;
+                checkBoxFullSpeed.Checked = false;
             }
             else
             {
-                textBox10.ReadOnly = true;
-                checkBox1.Checked = true;
+                textBoxPeriod.ReadOnly = true;
+                checkBoxFullSpeed.Checked = true;
             }
             // A checkbox hidden on a shown form forces Full Speed off and saved, so the period box
             // cannot stay read-only with no way to change it. While Load runs the form may not be
             // visible yet, and then every control on it reads as hidden.
-            if (Visible && checkBox1.Visible == false)
+            if (Visible && checkBoxFullSpeed.Visible == false)
             {
                 Properties.Settings.Default.FullSpeed = false;
                 Properties.Settings.Default.Save();
-                textBox10.ReadOnly = false;
-                checkBox1.Checked = false;
+                textBoxPeriod.ReadOnly = false;
+                checkBoxFullSpeed.Checked = false;
             }
         }
         /// <summary>
         /// Text that is not an integer gives a period of 0. The text is parsed even when Full Speed
         /// made it read-only.
         /// </summary>
-        void Button1Click(object sender, EventArgs e)
+        void ButtonOKClick(object sender, EventArgs e)
         {
             
             try
             {
-                transferrate = Convert.ToInt32(textBox10.Text);
+                transferrate = Convert.ToInt32(textBoxPeriod.Text);
             }
             catch
             {
@@ -84,27 +84,27 @@ namespace USB_Can
         /// <summary>
         /// Saved on every change, so the setting holds even if the dialog is not closed with OK.
         /// </summary>
-        void CheckBox1CheckedChanged(object sender, EventArgs e)
+        void CheckBoxFullSpeedCheckedChanged(object sender, EventArgs e)
         {
-            if (checkBox1.Checked == false)
+            if (checkBoxFullSpeed.Checked == false)
             {
                 Properties.Settings.Default.FullSpeed = false;
                 Properties.Settings.Default.Save();
-                textBox10.ReadOnly = false;
+                textBoxPeriod.ReadOnly = false;
             }
             else
             {
                 Properties.Settings.Default.FullSpeed = true;
                 Properties.Settings.Default.Save();
-                textBox10.ReadOnly = true;
+                textBoxPeriod.ReadOnly = true;
             }
         }
 
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.TextBox textBox10;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.Label labelMs;
+        private System.Windows.Forms.TextBox textBoxPeriod;
+        private System.Windows.Forms.Label labelPeriod;
+        private System.Windows.Forms.Button buttonOK;
+        private System.Windows.Forms.CheckBox checkBoxFullSpeed;
         
         /// <summary>
         /// Clean up any resources being used.
@@ -126,71 +126,71 @@ namespace USB_Can
         /// </summary>
         void InitializeComponent()
         {
-            this.label5 = new System.Windows.Forms.Label();
-            this.textBox10 = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.labelMs = new System.Windows.Forms.Label();
+            this.textBoxPeriod = new System.Windows.Forms.TextBox();
+            this.labelPeriod = new System.Windows.Forms.Label();
+            this.buttonOK = new System.Windows.Forms.Button();
+            this.checkBoxFullSpeed = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
-            // label5
+            // labelMs
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(139, 22);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(18, 12);
-            this.label5.TabIndex = 18;
-            this.label5.Text = "ms";
+            this.labelMs.AutoSize = true;
+            this.labelMs.Location = new System.Drawing.Point(139, 22);
+            this.labelMs.Name = "labelMs";
+            this.labelMs.Size = new System.Drawing.Size(18, 12);
+            this.labelMs.TabIndex = 18;
+            this.labelMs.Text = "ms";
             // 
-            // textBox10
+            // textBoxPeriod
             // 
-            this.textBox10.Location = new System.Drawing.Point(59, 12);
-            this.textBox10.Name = "textBox10";
-            this.textBox10.Size = new System.Drawing.Size(74, 22);
-            this.textBox10.TabIndex = 17;
-            this.textBox10.Text = "0";
+            this.textBoxPeriod.Location = new System.Drawing.Point(59, 12);
+            this.textBoxPeriod.Name = "textBoxPeriod";
+            this.textBoxPeriod.Size = new System.Drawing.Size(74, 22);
+            this.textBoxPeriod.TabIndex = 17;
+            this.textBoxPeriod.Text = "0";
             // 
-            // label4
+            // labelPeriod
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(12, 13);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(41, 12);
-            this.label4.TabIndex = 16;
-            this.label4.Text = "Period :";
+            this.labelPeriod.AutoSize = true;
+            this.labelPeriod.Location = new System.Drawing.Point(12, 13);
+            this.labelPeriod.Name = "labelPeriod";
+            this.labelPeriod.Size = new System.Drawing.Size(41, 12);
+            this.labelPeriod.TabIndex = 16;
+            this.labelPeriod.Text = "Period :";
             // 
-            // button1
+            // buttonOK
             // 
-            this.button1.Location = new System.Drawing.Point(170, 42);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 19;
-            this.button1.Text = "OK";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.Button1Click);
+            this.buttonOK.Location = new System.Drawing.Point(170, 42);
+            this.buttonOK.Name = "buttonOK";
+            this.buttonOK.Size = new System.Drawing.Size(75, 23);
+            this.buttonOK.TabIndex = 19;
+            this.buttonOK.Text = "OK";
+            this.buttonOK.UseVisualStyleBackColor = true;
+            this.buttonOK.Click += new System.EventHandler(this.ButtonOKClick);
             // 
-            // checkBox1
+            // checkBoxFullSpeed
             // 
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new System.Drawing.Point(59, 46);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(73, 16);
-            this.checkBox1.TabIndex = 20;
-            this.checkBox1.Text = "Full Speed";
-            this.checkBox1.UseVisualStyleBackColor = true;
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.CheckBox1CheckedChanged);
+            this.checkBoxFullSpeed.AutoSize = true;
+            this.checkBoxFullSpeed.Location = new System.Drawing.Point(59, 46);
+            this.checkBoxFullSpeed.Name = "checkBoxFullSpeed";
+            this.checkBoxFullSpeed.Size = new System.Drawing.Size(73, 16);
+            this.checkBoxFullSpeed.TabIndex = 20;
+            this.checkBoxFullSpeed.Text = "Full Speed";
+            this.checkBoxFullSpeed.UseVisualStyleBackColor = true;
+            this.checkBoxFullSpeed.CheckedChanged += new System.EventHandler(this.CheckBoxFullSpeedCheckedChanged);
             // 
             // Rate
             // 
-            this.AcceptButton = this.button1;
+            this.AcceptButton = this.buttonOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(257, 74);
-            this.Controls.Add(this.checkBox1);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.label5);
-            this.Controls.Add(this.textBox10);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.checkBoxFullSpeed);
+            this.Controls.Add(this.buttonOK);
+            this.Controls.Add(this.labelMs);
+            this.Controls.Add(this.textBoxPeriod);
+            this.Controls.Add(this.labelPeriod);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "Rate";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -21,16 +21,16 @@ namespace USB_Can.Tests
             Settings.Default.FullSpeed = false;
             Settings.Default.Save();
             Rate rate = ShowRate(100);
-            TextBox period = MainFormTests.Find<TextBox>(rate, "textBox10");
+            TextBox period = MainFormTests.Find<TextBox>(rate, "textBoxPeriod");
             Assert.Equal("100", period.Text);
             period.Text = "250";
-            MainFormTests.Find<Button>(rate, "button1").PerformClick();
+            MainFormTests.Find<Button>(rate, "buttonOK").PerformClick();
             Assert.Equal(250, rate.TransferRate);
             Assert.True(rate.IsDisposed);
 
             rate = ShowRate(100);
-            MainFormTests.Find<TextBox>(rate, "textBox10").Text = "fast";
-            MainFormTests.Find<Button>(rate, "button1").PerformClick();
+            MainFormTests.Find<TextBox>(rate, "textBoxPeriod").Text = "fast";
+            MainFormTests.Find<Button>(rate, "buttonOK").PerformClick();
             Assert.Equal(0, rate.TransferRate);
         }
 
@@ -40,16 +40,16 @@ namespace USB_Can.Tests
             Settings.Default.FullSpeed = false;
             Settings.Default.Save();
             Rate rate = ShowRate(100);
-            Assert.False(MainFormTests.Find<TextBox>(rate, "textBox10").ReadOnly);
-            MainFormTests.Find<CheckBox>(rate, "checkBox1").Checked = true;
-            Assert.True(MainFormTests.Find<TextBox>(rate, "textBox10").ReadOnly);
+            Assert.False(MainFormTests.Find<TextBox>(rate, "textBoxPeriod").ReadOnly);
+            MainFormTests.Find<CheckBox>(rate, "checkBoxFullSpeed").Checked = true;
+            Assert.True(MainFormTests.Find<TextBox>(rate, "textBoxPeriod").ReadOnly);
             Settings.Default.Reload();
             Assert.True(Settings.Default.FullSpeed);
             rate.Dispose();
 
             rate = ShowRate(100);
-            Assert.True(MainFormTests.Find<CheckBox>(rate, "checkBox1").Checked);
-            Assert.True(MainFormTests.Find<TextBox>(rate, "textBox10").ReadOnly);
+            Assert.True(MainFormTests.Find<CheckBox>(rate, "checkBoxFullSpeed").Checked);
+            Assert.True(MainFormTests.Find<TextBox>(rate, "textBoxPeriod").ReadOnly);
             rate.Dispose();
         }
     }

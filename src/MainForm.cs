@@ -18,7 +18,7 @@ namespace USB_Can
         /// Starts as FT_IO_ERROR and is set only from _WM_OPEN in ButtonRunClick. FormClosing kills
         /// the process unless this became FT_OK.
         /// </summary>
-        FTDI.FT_STATUS ftStatus1 = FTDI.FT_STATUS.FT_IO_ERROR;
+        FTDI.FT_STATUS ftOpenStatus = FTDI.FT_STATUS.FT_IO_ERROR;
         FTDI.FT_STATUS ftStatus = FTDI.FT_STATUS.FT_OK;
         Canbus cb;
         private int baudrateindex;
@@ -72,7 +72,7 @@ namespace USB_Can
             Properties.Settings.Default.Save();
             // Not FT_OK means Run was never pressed, nothing was selected, or the open failed. The
             // process is killed instead of continuing past this form.
-            if (ftStatus1 != FTDI.FT_STATUS.FT_OK)
+            if (ftOpenStatus != FTDI.FT_STATUS.FT_OK)
             {
                 connflag = false;
                 Process current;
@@ -203,7 +203,7 @@ namespace USB_Can
             }
         }
         /// <summary>
-        /// Always ends by closing the form. FormClosing then decides from ftStatus1 whether the
+        /// Always ends by closing the form. FormClosing then decides from ftOpenStatus whether the
         /// process survives.
         /// </summary>
         void ButtonRunClick(object sender, EventArgs e)
@@ -222,7 +222,7 @@ namespace USB_Can
                 if (listBoxSerialPort.SelectedItem.ToString().IndexOf("This is not CANBUS communication comport.") < 0)
                 {
                     // The result is kept for FormClosing.
-                    ftStatus1 = cb._WM_OPEN((uint)deviceselectindex);
+                    ftOpenStatus = cb._WM_OPEN((uint)deviceselectindex);
                     if (Properties.Settings.Default.Mode == "STANDARD")
                     {
                         // The filter mode passed to _WM_INIT is 0 here and 1 in the extended

@@ -159,8 +159,8 @@ namespace USB_Can
                     else
                     {
                         sID = ftdiDeviceList[i].ID.ToString();
-                        sDescription = ftdiDeviceList[i].Description.ToString();
-                        Trace.WriteLine("Device : " + i.ToString() + ", ID : " + string.Format("{0:x}", ftdiDeviceList[i].ID) + ", Loc ID : " + string.Format("{0:x}", ftdiDeviceList[i].LocId) + "  Description : " + ftdiDeviceList[i].Description.ToString());
+                        sDescription = ftdiDeviceList[i].Description;
+                        Trace.WriteLine("Device : " + i.ToString() + ", ID : " + string.Format("{0:x}", ftdiDeviceList[i].ID) + ", Loc ID : " + string.Format("{0:x}", ftdiDeviceList[i].LocId) + "  Description : " + ftdiDeviceList[i].Description);
                         // The description must contain an uppercase "A", and the ID must be one of
                         // the three above.
                         if (sDescription.IndexOf("A") >= 0)
@@ -170,7 +170,7 @@ namespace USB_Can
                                 richTextBoxFTDI.AppendText("Device : " + i.ToString());
                                 richTextBoxFTDI.AppendText("  ID : " + string.Format("{0:x}", ftdiDeviceList[i].ID));
                                 richTextBoxFTDI.AppendText("  Location ID : " + string.Format("{0:x}", ftdiDeviceList[i].LocId));
-                                richTextBoxFTDI.AppendText("  Description : " + ftdiDeviceList[i].Description.ToString());
+                                richTextBoxFTDI.AppendText("  Description : " + ftdiDeviceList[i].Description);
                                 richTextBoxFTDI.AppendText("\n");
 
                                 // The rich text box is only a scratch buffer. It is cleared after

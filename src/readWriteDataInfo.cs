@@ -149,7 +149,7 @@ namespace USB_Can
         {
             // Convert.ToString gives unpadded lowercase, for example 0x5 gives "5". Padding makes
             // it "05", and callers apply ToUpper.
-            return Convert.ToString(data, 16).PadLeft(2, '0').ToString();
+            return Convert.ToString(data, 16).PadLeft(2, '0');
         }    
         
         public string SID0{ get{return _sid0; }set {_sid0 = value.Length == 1 ? "0" + value : value;_id0= StringToByteValue(_sid0);}}
@@ -181,7 +181,7 @@ namespace USB_Can
             string strdata = "";
             for (int i = 0; i < Convert.ToInt32(_sdatalen); i++)
             {
-                if (_sdata[i].ToString().Length == 1)
+                if (_sdata[i].Length == 1)
                 {
                     _sdata[i] = "0" + _sdata[i].ToUpper();
                     strdata = strdata + _sdata[i].ToUpper() + "        ";
